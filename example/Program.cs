@@ -1,5 +1,5 @@
 #:project ../src/NeverEndingRun.csproj
-// The host: load the plugin, end the final encounter, run two frames.
+// The host: load the plugin, end the encounter, run two frames.
 var plugin = new NeverEndingRun.Main();
 plugin.Awake();
 new EntityStates.Missions.BrotherEncounter.EncounterFinished().OnEnter();

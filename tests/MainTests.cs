@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Xunit;
 
 public class MainTests
@@ -7,7 +6,7 @@ public class MainTests
     [Fact]
     public void FinishedEncounterSpawnsTwoPortalsOnTheNextUpdateOnly()
     {
-        var output = new StringWriter();
+        var output = new System.IO.StringWriter();
         Console.SetOut(output);
         var plugin = new NeverEndingRun.Main();
         plugin.Awake();
