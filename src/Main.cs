@@ -33,6 +33,7 @@ namespace NeverEndingRun
                     var Portal = UnityEngine.Resources.Load<GameObject>("prefabs/networkedobjects/PortalShop");
                     var PortalInstance = UnityEngine.Object.Instantiate(Portal);
                     PortalInstance.transform.localPosition = VectorPortal;
+                    UnityEngine.Networking.NetworkServer.Spawn(PortalInstance);
                     UnityEngine.Debug.Log("portal spawned at " + VectorPortal);
                 }
 

@@ -23,6 +23,7 @@ namespace UnityEngine
     public class GameObject : Object { public Transform transform = new Transform(); }
     public static class Resources { public static T Load<T>(string path) where T : Object, new() => new T(); }
     public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
+    namespace Networking { public static class NetworkServer { public static void Spawn(GameObject obj) { } } }
 }
 
 namespace EntityStates.Missions.BrotherEncounter
